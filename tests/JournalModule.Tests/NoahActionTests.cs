@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
 using Privevex.Noah.JournalModule.Business;
 using Xunit;
 
@@ -18,6 +22,35 @@ namespace Privevex.Noah.JournalModule.Tests
             action.PrivateData = privateData;
 
             Assert.Equal(expected, action.ManufacturerId);
+        }
+
+        [Fact]
+        public void SettersAndBlobChangesNotifyBoundViews()
+        {
+            NoahAction action = new NoahAction();
+            List<string> raised = new List<string>();
+            PropertyChangedEventHandler handler = (sender, args) =>
+            {
+                Assert.Same(action, sender);
+                raised.Add(args.PropertyName);
+            };
+            action.PropertyChanged += handler;
+            ReadOnlyCollection<NoahAction> archived = new List<NoahAction>().AsReadOnly();
+
+            action.Description = "Fitting";
+            action.PrivateData = new byte[] { 1 };
+            action.IsArchived = true;
+            action.UpdateNoahActionModel(7, new DateTime(2026, 12, 10), 42, "AB", new DateTime(2026, 12, 11));
+            action.PublicBlobChanged(null, null);
+            action.PrivateBlobChanged(null, null);
+            action.ArchivedActions = archived;
+            action.ArchivedActions = archived;
+
+            Assert.Equal(new[] { "Description", "PrivateData", "IsArchived", "CreateDate", "PublicData", "PrivateData", "ArchivedActions" }, raised);
+
+            action.PropertyChanged -= handler;
+            action.Description = "Removed";
+            Assert.Equal(7, raised.Count);
         }
     }
 }

@@ -12,6 +12,11 @@ namespace Privevex.Noah.JournalModule.Business
         private PropertyChangedEventHandler _propertyChanged;
         protected virtual void OnPropertyChanged(string propertyName)
         {
+            PropertyChangedEventHandler handler = _propertyChanged;
+            if (handler != null)
+            {
+                handler(this, new PropertyChangedEventArgs(propertyName));
+            }
         }
 
         #region Properties
