@@ -16,6 +16,7 @@ namespace Privevex.Noah.JournalModule.Tests
         [InlineData(null, 0)]
         [InlineData(new byte[] { 1, 1, 15 }, 0)]
         [InlineData(new byte[] { 1, 1, 15, (byte)'A', 0, (byte)'B' }, 0)]
+        [InlineData(new byte[] { 9, 9, 15, (byte)'1' }, 0)]
         public void ManufacturerIdIsDecodedFromThePrivateDataHeader(byte[] privateData, int expected)
         {
             NoahAction action = new NoahAction();
