@@ -71,15 +71,15 @@ namespace Privevex.Noah.JournalModule.Business
                     return 0;
                 }
 
-                Encoding BigEndian = Encoding.GetEncoding("ISO-8859-1");
+                Encoding latin1 = Encoding.GetEncoding("ISO-8859-1");
 
                 try
                 {
-                    string field1 = PrivateData[2] == 15 ? BigEndian.GetString(PrivateData, 3, PrivateData[0]) : 
-                                                           BigEndian.GetString(PrivateData, 4, PrivateData[0]);
+                    string field1 = PrivateData[2] == 15 ? latin1.GetString(PrivateData, 3, PrivateData[0]) : 
+                                                           latin1.GetString(PrivateData, 4, PrivateData[0]);
 
-                    string field2 = PrivateData[2] == 15 ? BigEndian.GetString(PrivateData, PrivateData[0] + 4, PrivateData[1]) : 
-                                                           BigEndian.GetString(PrivateData, PrivateData[0] + 5, PrivateData[1]);
+                    string field2 = PrivateData[2] == 15 ? latin1.GetString(PrivateData, PrivateData[0] + 4, PrivateData[1]) : 
+                                                           latin1.GetString(PrivateData, PrivateData[0] + 5, PrivateData[1]);
 
                     return System.Convert.ToInt32(field1 + field2);
                 }
