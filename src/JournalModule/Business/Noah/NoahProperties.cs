@@ -14,43 +14,18 @@ namespace Privevex.Noah.JournalModule.Business
                               bool? modulesCanSetPatient,
                               NoahVersion serverVersion)
         {
-            /// <summary>
-            /// Current Client NoahClient version
-            /// </summary>
             ClientVersion = clientVersion;
-
-            /// <summary>
-            /// Noah regular big blob limit (in byte)
-            /// </summary>
             MaxBigBlobSize = maxBigBlobSize;
-
-            /// <summary>
-            /// Noah manufacturer private blob limit limit (in byte)
-            /// </summary>
             MaxManufacturerBlobSize = maxManufacturerBlobSize;
-
-            /// <summary>
-            /// Noah setup blob limit (in byte)
-            /// </summary>
             MaxSetupBlobSize = maxSetupBlobSize;
-
-            /// <summary>
-            /// Noah regular small blob limit (in byte)
-            /// </summary>
             MaxSmallBlobSize = maxSmallBlobSize;
-
-            /// <summary>
-            /// Indicates whether clients created by PRIVATE modules are allowed
-            /// to call PATIENT instructions.
-            /// </summary>
             ModulesCanSetPatient = modulesCanSetPatient;
-
-            /// <summary>
-            /// Current Server NoahClient version
-            /// </summary>
             ServerVersion = serverVersion;
         }
 
+        /// <summary>
+        /// Current Client NoahClient version
+        /// </summary>
         public NoahVersion ClientVersion
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -60,6 +35,9 @@ namespace Privevex.Noah.JournalModule.Business
             private set;
         }
 
+        /// <summary>
+        /// Noah regular big blob limit (in byte)
+        /// </summary>
         public int? MaxBigBlobSize
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -69,6 +47,9 @@ namespace Privevex.Noah.JournalModule.Business
             private set;
         }
 
+        /// <summary>
+        /// Noah manufacturer private blob limit (in byte)
+        /// </summary>
         public int? MaxManufacturerBlobSize
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,6 +59,9 @@ namespace Privevex.Noah.JournalModule.Business
             private set;
         }
 
+        /// <summary>
+        /// Noah setup blob limit (in byte)
+        /// </summary>
         public int? MaxSetupBlobSize
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -87,6 +71,9 @@ namespace Privevex.Noah.JournalModule.Business
             private set;
         }
 
+        /// <summary>
+        /// Noah regular small blob limit (in byte)
+        /// </summary>
         public int? MaxSmallBlobSize
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -96,6 +83,10 @@ namespace Privevex.Noah.JournalModule.Business
             private set;
         }
 
+        /// <summary>
+        /// Indicates whether clients created by PRIVATE modules are allowed
+        /// to call PATIENT instructions.
+        /// </summary>
         public bool? ModulesCanSetPatient
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
@@ -105,6 +96,9 @@ namespace Privevex.Noah.JournalModule.Business
             private set;
         }
 
+        /// <summary>
+        /// Current Server NoahClient version
+        /// </summary>
         public NoahVersion ServerVersion
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
